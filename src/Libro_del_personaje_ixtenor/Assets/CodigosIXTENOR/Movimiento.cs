@@ -1,0 +1,63 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class DronePlayer : MonoBehaviour
+{
+    private Animator anim;
+    public float speedMovX = 1;
+    public float speedMovY = 1;
+    public float x;
+    public float y;
+    public Image Pila;
+    public int CantPilas;
+    public RectTransform PosPrimeraPila;
+    public Canvas Mycanvas;
+    public int offset;
+    public Transform firepoint;
+    public GameObject Estela2;
+    public AnimationClip Esteladron;
+    public GameObject padreestelas;
+    public GameObject Libro;
+    public GameObject PadreLibros;
+    public GameObject LibroAm;
+    void Start()
+    {
+        Esteladron = GetComponent<AnimationClip>();
+        anim = GetComponent<Animator>();
+        for (int i = 0; i < CantPilas; i++)
+        {
+            var par = PosPrimeraPila;
+            var best = (Image)Instantiate(Pila, par.position, Quaternion.identity);
+            best.transform.SetParent(Mycanvas.transform);
+            par.position = new Vector3(par.position.x + offset, par.position.y, 1);
+        }
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        x = Input.GetAxis("Horizontal");
+        y = Input.GetAxis("Vertical");
+        transform.Translate(0, y * Time.deltaTime * speedMovY, 0);
+        transform.Translate(x * Time.deltaTime * speedMovX, 0, 0);
+        anim.GetComponent<Animator>();
+
+        anim.SetFloat("SpeedX", x);
+
+        if (Input.GetKeyDown(KeyCode.Space))
+        {
+            var par = Instantiate(Estela2, firepoint.position, Quaternion.identity);
+            par.transform.parent = padreestelas.transform;
+        }
+
+        if (Input.GetKeyDown(KeyCode.Z))
+        {
+            Instantiate(Libro, firepoint.position, Quaternion.identity);
+
+        }
+        if (Input.GetKeyDown(KeyCode.X))
+        {
+            Instantiate(LibroAm, firepoint.position, Quaternion.identity);
+        }
+    }
+}
