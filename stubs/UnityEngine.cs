@@ -49,7 +49,8 @@ namespace UnityEngine
             return componente;
         }
 
-        public T GetComponent<T>() => componentes.OfType<T>().FirstOrDefault();
+        public T GetComponent<T>() => typeof(Component).IsAssignableFrom(typeof(T))
+            ? componentes.OfType<T>().FirstOrDefault() : throw new ArgumentException(typeof(T).Name);
     }
 
     public class Component : Object

@@ -22,7 +22,6 @@ public class DronePlayer : MonoBehaviour
     public GameObject LibroAm;
     void Start()
     {
-        Esteladron = GetComponent<AnimationClip>();
         anim = GetComponent<Animator>();
         for (int i = 0; i < CantPilas; i++)
         {
