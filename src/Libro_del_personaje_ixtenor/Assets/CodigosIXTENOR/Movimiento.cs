@@ -25,10 +25,9 @@ public class DronePlayer : MonoBehaviour
         anim = GetComponent<Animator>();
         for (int i = 0; i < CantPilas; i++)
         {
-            var par = PosPrimeraPila;
-            var best = (Image)Instantiate(Pila, par.position, Quaternion.identity);
-            best.transform.SetParent(Mycanvas.transform);
-            par.position = new Vector3(par.position.x + offset, par.position.y, 1);
+            var pila = Instantiate(Pila, PosPrimeraPila.position, Quaternion.identity);
+            pila.transform.SetParent(Mycanvas.transform);
+            PosPrimeraPila.position = new Vector3(PosPrimeraPila.position.x + offset, PosPrimeraPila.position.y, 1);
         }
     }
 
@@ -45,8 +44,8 @@ public class DronePlayer : MonoBehaviour
 
         if (Input.GetKeyDown(KeyCode.Space))
         {
-            var par = Instantiate(Estela2, firepoint.position, Quaternion.identity);
-            par.transform.parent = padreestelas.transform;
+            var estela = Instantiate(Estela2, firepoint.position, Quaternion.identity);
+            estela.transform.parent = padreestelas.transform;
         }
 
         if (Input.GetKeyDown(KeyCode.Z))
